@@ -94,13 +94,13 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void EachStartStoresANewUserId() {
+	public void FirstStartStoresAUserIdThatLaterStartsKeep() {
 		startup start = new GameObject("startup").AddComponent<startup>();
 		start.Start();
 		string first = PlayerPrefs.GetString("user_id");
+		Assert.True(System.Guid.TryParse(first, out _));
 		start.Start();
-		Assert.True(System.Guid.TryParse(PlayerPrefs.GetString("user_id"), out _));
-		Assert.NotEqual(first, PlayerPrefs.GetString("user_id"));
+		Assert.Equal(first, PlayerPrefs.GetString("user_id"));
 	}
 
 	[Fact]

@@ -16,6 +16,7 @@ namespace UnityEngine {
 
 		public static void SetString(System.String key, System.String value) => strings[key] = value;
 		public static System.String GetString(System.String key) => strings.GetValueOrDefault(key, "");
+		public static System.Boolean HasKey(System.String key) => strings.ContainsKey(key);
 	}
 
 	public static class Random {
