@@ -19,8 +19,8 @@ public class orbAnim : MonoBehaviour {
 		// 15, column 3 row 2.
 		index = (System.Int32)(Time.time * framesPerSecond + randomVal);
 		index = index % (uvAnimationTileX * uvAnimationTileY);
-		uIndex = (index % uvAnimationTileX);
-		vIndex = (System.Int32)(index / uvAnimationTileX);
+		uIndex = index % uvAnimationTileX;
+		vIndex = index / uvAnimationTileX;
 		Vector2 size = new Vector2(1.0f / uvAnimationTileX, 1.0f / uvAnimationTileY);
 		// Rows are counted from the top, but texture v runs upward, hence 1 minus one tile height
 		// minus the row offset.
