@@ -98,54 +98,54 @@ public class mainMenu : MonoBehaviour {
 	/// Maps a grid slot index to a highlight position and ball; slots 0 to 3 are the top row at y
 	/// 0, slots 4 to 7 the bottom row at y 256, with x 48, 255, 466 and 675 per column.
 	/// </summary>
-	public virtual void changeBallSelection(System.Int32 ballType) {
+	public virtual void changeBallSelection(System.Int32 slot) {
 		// Set before the selection changes, for every index including ones that match no slot.
 		mainMenu.BUTTON_X = mainMenu.SCREEN_WIDTH;
 		// An index outside 0 to 7 leaves the selection, ball type and name unchanged.
-		if (ballType == 0) {
+		if (slot == 0) {
 			ballSelectionX_next = 48;
 			ballSelectionY_next = 0;
 			ballScript.ballType = BALL_TYPE.FOOTBALL;
 			selectedBallName = "Basic";
 		}
-		if (ballType == 1) {
+		if (slot == 1) {
 			ballSelectionX_next = 255;
 			ballSelectionY_next = 0;
 			ballScript.ballType = BALL_TYPE.METAL;
 			selectedBallName = "Metal Shell";
 		}
-		if (ballType == 2) {
+		if (slot == 2) {
 			ballSelectionX_next = 466;
 			ballSelectionY_next = 0;
 			ballScript.ballType = BALL_TYPE.CHROME;
 			selectedBallName = "Chrome";
 		}
-		if (ballType == 3) {
+		if (slot == 3) {
 			ballSelectionX_next = 675;
 			ballSelectionY_next = 0;
 			ballScript.ballType = BALL_TYPE.GLASS1;
 			selectedBallName = "Glass";
 		}
 		// Slots 4 to 7 have no ball type of their own and all select GLASS1 with the name Glass.
-		if (ballType == 4) {
+		if (slot == 4) {
 			ballSelectionX_next = 48;
 			ballSelectionY_next = 256;
 			ballScript.ballType = BALL_TYPE.GLASS1;
 			selectedBallName = "Glass";
 		}
-		if (ballType == 5) {
+		if (slot == 5) {
 			ballSelectionX_next = 255;
 			ballSelectionY_next = 256;
 			ballScript.ballType = BALL_TYPE.GLASS1;
 			selectedBallName = "Glass";
 		}
-		if (ballType == 6) {
+		if (slot == 6) {
 			ballSelectionX_next = 466;
 			ballSelectionY_next = 256;
 			ballScript.ballType = BALL_TYPE.GLASS1;
 			selectedBallName = "Glass";
 		}
-		if (ballType == 7) {
+		if (slot == 7) {
 			ballSelectionX_next = 675;
 			ballSelectionY_next = 256;
 			ballScript.ballType = BALL_TYPE.GLASS1;
