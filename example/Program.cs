@@ -1,5 +1,5 @@
 // Does the engine's part for the scripts: builds the scene in code, attaches the scripts, sends their
-// messages, moves game time on the stand-in's clock, and prints what each job did.
+// messages, moves game time on the stand-in's clock, and prints what each script did.
 using System;
 using System.Reflection;
 using UnityEngine;

@@ -5,8 +5,8 @@ using Xunit;
 // The stand-in's clock and prefs are static: one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class JobTests {
-	public JobTests() {
+public class ScriptTests {
+	public ScriptTests() {
 		Time.Restart();
 	}
 
